@@ -1,0 +1,163 @@
+using CCWin.SkinControl;
+
+namespace BrowseSimulation.UI.Controls
+{
+    partial class SearchEngineUC
+    {
+        /// <summary> 
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.dgvSearchEngine = new System.Windows.Forms.DataGridView();
+            this.colMatchIdentifier = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colKeyword = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colPages = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colPageTo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colEdit = new System.Windows.Forms.DataGridViewButtonColumn();
+            this.colDelete = new System.Windows.Forms.DataGridViewButtonColumn();
+            this.btnAdd = new BSSkinButton();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvSearchEngine)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // dgvSearchEngine
+            // 
+            this.dgvSearchEngine.AllowUserToAddRows = false;
+            this.dgvSearchEngine.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvSearchEngine.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colMatchIdentifier,
+            this.colKeyword,
+            this.colPages,
+            this.colPageTo,
+            this.colEdit,
+            this.colDelete});
+            this.dgvSearchEngine.Dock = System.Windows.Forms.DockStyle.Top;
+            this.dgvSearchEngine.Location = new System.Drawing.Point(0, 0);
+            this.dgvSearchEngine.Name = "dgvSearchEngine";
+            this.dgvSearchEngine.ReadOnly = true;
+            this.dgvSearchEngine.RowTemplate.Height = 23;
+            this.dgvSearchEngine.Size = new System.Drawing.Size(972, 512);
+            this.dgvSearchEngine.TabIndex = 7;
+            this.dgvSearchEngine.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvSearchEngine_CellContentClick);
+            // 
+            // colMatchIdentifier
+            // 
+            this.colMatchIdentifier.DataPropertyName = "MatchIdentifierName";
+            this.colMatchIdentifier.HeaderText = "匹配标识名称";
+            this.colMatchIdentifier.Name = "colMatchIdentifier";
+            this.colMatchIdentifier.ReadOnly = true;
+            this.colMatchIdentifier.Width = 180;
+            // 
+            // colKeyword
+            // 
+            this.colKeyword.DataPropertyName = "Keyword";
+            this.colKeyword.HeaderText = "关键字";
+            this.colKeyword.Name = "colKeyword";
+            this.colKeyword.ReadOnly = true;
+            this.colKeyword.Width = 175;
+            // 
+            // colPages
+            // 
+            this.colPages.DataPropertyName = "Pages";
+            this.colPages.HeaderText = "采集页数(0未设置)";
+            this.colPages.Name = "colPages";
+            this.colPages.ReadOnly = true;
+            this.colPages.Width = 210;
+            // 
+            // colPageTo
+            // 
+            this.colPageTo.DataPropertyName = "PageTo";
+            this.colPageTo.HeaderText = "支持采集页数INT32.MAX(x)";
+            this.colPageTo.Name = "colPageTo";
+            this.colPageTo.ReadOnly = true;
+            this.colPageTo.Width = 252;
+            // 
+            // colEdit
+            // 
+            this.colEdit.HeaderText = "修改";
+            this.colEdit.Name = "colEdit";
+            this.colEdit.ReadOnly = true;
+            this.colEdit.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.colEdit.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.colEdit.Text = "修改";
+            this.colEdit.UseColumnTextForButtonValue = true;
+            this.colEdit.Width = 55;
+            // 
+            // colDelete
+            // 
+            this.colDelete.HeaderText = "删除";
+            this.colDelete.Name = "colDelete";
+            this.colDelete.ReadOnly = true;
+            this.colDelete.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.colDelete.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.colDelete.Text = "删除";
+            this.colDelete.ToolTipText = "删除";
+            this.colDelete.UseColumnTextForButtonValue = true;
+            this.colDelete.Width = 55;
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.BackColor = System.Drawing.Color.Transparent;
+            this.btnAdd.BaseColor = System.Drawing.Color.Silver;
+            this.btnAdd.BorderColor = System.Drawing.Color.Gray;
+            this.btnAdd.ControlState = CCWin.SkinClass.ControlState.Normal;
+            this.btnAdd.DownBack = null;
+            this.btnAdd.DownBaseColor = System.Drawing.Color.Silver;
+            this.btnAdd.Location = new System.Drawing.Point(0, 517);
+            this.btnAdd.MouseBack = null;
+            this.btnAdd.MouseBaseColor = System.Drawing.Color.White;
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.NormlBack = null;
+            this.btnAdd.Size = new System.Drawing.Size(88, 23);
+            this.btnAdd.TabIndex = 8;
+            this.btnAdd.Text = "新      增";
+            this.btnAdd.UseVisualStyleBackColor = true;
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            // 
+            // SearchEngineUC
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.btnAdd);
+            this.Controls.Add(this.dgvSearchEngine);
+            this.Name = "SearchEngineUC";
+            this.Size = new System.Drawing.Size(972, 545);
+            this.Load += new System.EventHandler(this.SearchEngineUC_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvSearchEngine)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+        private System.Windows.Forms.DataGridView dgvSearchEngine;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colMatchIdentifier;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colKeyword;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colPages;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colPageTo;
+        private System.Windows.Forms.DataGridViewButtonColumn colEdit;
+        private System.Windows.Forms.DataGridViewButtonColumn colDelete;
+        private BSSkinButton btnAdd;
+    }
+}
