@@ -7,6 +7,7 @@ namespace BrowseSimulation
 {
     using System.Collections.Generic;
     using System.Linq;
+    using System.Linq.Dynamic.Core;
 
     public class PagedList<T, TReturn> : List<TReturn>
     {

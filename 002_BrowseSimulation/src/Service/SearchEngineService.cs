@@ -104,27 +104,7 @@ namespace BrowseSimulation.Service
         {
             using (BSContext context = new BSContext())
             {
-                var query = context.SearchEngine.AsQueryable();
-
-                // The filter applies only when both strings are non-blank and keywordType names a
-                // public SearchEngine property; otherwise all rows pass. For example, "Name" with
-                // "oo" gives the clause "Name.Contains(@0)", with "oo" bound as @0.
-                if (!String.IsNullOrWhiteSpace(keyword)
-                    && !String.IsNullOrWhiteSpace(keywordType)
-                    && typeof(SearchEngine).GetProperty(keywordType) != null)
-                {
-                    string whereClause = string.Format("{0}.Contains(@0)", keywordType);
-                    query = query.Where(whereClause, keyword);
-                }
-
-                // With no orderBy the rows come newest Id first; otherwise orderBy is handed to
-                // PagedList unchanged.
-                if (String.IsNullOrWhiteSpace(orderBy))
-                {
-                    query = query.OrderByDescending(d => d.Id);
-                }
-
-                return new PagedList<SearchEngine>(query, pageIndex, pageSize, orderBy, count);
+                return ServiceSearch.Search(context.SearchEngine, pageSize, pageIndex, keyword, keywordType, orderBy, count);
             }
         }
 

@@ -42,6 +42,13 @@ namespace BrowseSimulation.Utils
         }
 
         /// <summary>
+        /// 以UTF-8编码初使化类
+        /// </summary>
+        public WebClient(TimeSpan timeOut) : this(Encoding.UTF8, timeOut)
+        {
+        }
+
+        /// <summary>
         /// 页面编码（对结果值进行编码）
         /// </summary>
         private Encoding pageEncoding;
@@ -356,7 +363,6 @@ namespace BrowseSimulation.Utils
 
                     this.cookies.Add(response.Cookies);
                 }
-                response.Close();
             }
             return responseStream;
         }

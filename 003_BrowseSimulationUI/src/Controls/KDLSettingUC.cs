@@ -4,7 +4,6 @@
  * back and then shows a message. The order id, fetch quantity and check box fields are created
  * hidden and are never read.
  */
-using BrowseSimulation.Api;
 using BrowseSimulation.Config;
 using CCWin.SkinClass;
 using System;

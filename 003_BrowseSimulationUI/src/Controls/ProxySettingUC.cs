@@ -191,6 +191,7 @@ namespace BrowseSimulation.UI.Controls
 			this.dgvProxyColCheckbox.Resizable = DataGridViewTriState.True;
 			this.dgvProxyColCheckbox.SortMode = DataGridViewColumnSortMode.Automatic;
 			this.dgvProxyColCheckbox.Width = 55;
+			this.dgvProxyColId.DataPropertyName = "Id";
 			this.dgvProxyColId.HeaderText = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(914);
 			this.dgvProxyColId.Name = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(7080);
 			this.dgvProxyColId.ReadOnly = true;

@@ -64,32 +64,32 @@ namespace BrowseSimulation.UI.Controls
             // 
             // colMatchIdentifier
             // 
-            this.colMatchIdentifier.DataPropertyName = "MatchIdentifierName";
-            this.colMatchIdentifier.HeaderText = "匹配标识名称";
+            this.colMatchIdentifier.DataPropertyName = "Name";
+            this.colMatchIdentifier.HeaderText = "名称";
             this.colMatchIdentifier.Name = "colMatchIdentifier";
             this.colMatchIdentifier.ReadOnly = true;
             this.colMatchIdentifier.Width = 180;
             // 
             // colKeyword
             // 
-            this.colKeyword.DataPropertyName = "Keyword";
-            this.colKeyword.HeaderText = "关键字";
+            this.colKeyword.DataPropertyName = "Url";
+            this.colKeyword.HeaderText = "网址";
             this.colKeyword.Name = "colKeyword";
             this.colKeyword.ReadOnly = true;
             this.colKeyword.Width = 175;
             // 
             // colPages
             // 
-            this.colPages.DataPropertyName = "Pages";
-            this.colPages.HeaderText = "采集页数(0未设置)";
+            this.colPages.DataPropertyName = "ItemSeletor";
+            this.colPages.HeaderText = "结果项选择器";
             this.colPages.Name = "colPages";
             this.colPages.ReadOnly = true;
             this.colPages.Width = 210;
             // 
             // colPageTo
             // 
-            this.colPageTo.DataPropertyName = "PageTo";
-            this.colPageTo.HeaderText = "支持采集页数INT32.MAX(x)";
+            this.colPageTo.DataPropertyName = "LinkSelector";
+            this.colPageTo.HeaderText = "链接选择器";
             this.colPageTo.Name = "colPageTo";
             this.colPageTo.ReadOnly = true;
             this.colPageTo.Width = 252;
