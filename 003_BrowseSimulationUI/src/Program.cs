@@ -14,7 +14,7 @@ namespace BrowseSimulation.UI
         static void Main()
         {
             Application.EnableVisualStyles();
-            var form = new ManageForm { Text = "BrowseSimulation", ClientSize = new Size(1060, 680) };
+            var form = new ManageForm { Text = "BrowseSimulation", ClientSize = new Size(1100, 700) };
             var tabs = new TabControl { Dock = DockStyle.Fill };
             tabs.TabPages.Add(Page("搜索引擎", new SearchEngineUC()));
             tabs.TabPages.Add(Page("搜索引擎条目", new SearchEngineEntryUC()));

@@ -1,6 +1,7 @@
 /*
  * Entity Framework context for the whole data layer. It exposes one DbSet per table and switches
- * off automatic database initialization, so the schema must already exist. In OnModelCreating it
+ * off automatic database initialization in code; the initializer the App.config names wins over
+ * that and creates or migrates the schema on first use. In OnModelCreating it
  * adds two column indexes and the two required links from a search engine to its entries and
  * keywords, with cascading delete turned off. Entity Framework builds this model once per context
  * type and caches it for the rest of the process.

@@ -2,8 +2,8 @@
  * Stores and manages search engine definitions (query URL and page selectors) in the database
  * through BSContext. Each method opens its own short-lived context, does its work, saves and
  * disposes it, so no tracked entities are shared between calls. Entities handed back to callers
- * are no longer tracked by any context. Search builds a filterable query and passes it to
- * PagedList, and CreateDefault seeds one definition by calling Insert.
+ * are no longer tracked by any context. Search hands the table to ServiceSearch, which filters,
+ * orders and pages it, and CreateDefault seeds one definition by calling Insert.
  */
 using BrowseSimulation.Entity;
 using System;

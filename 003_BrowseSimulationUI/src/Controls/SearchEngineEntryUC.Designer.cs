@@ -48,6 +48,7 @@ namespace BrowseSimulation.UI.Controls
             this.dgvSearchEngineEntry.Size = new System.Drawing.Size(972, 513);
             this.dgvSearchEngineEntry.TabIndex = 6;
             this.dgvSearchEngineEntry.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvSearchEngineEntry_CellContentClick);
+            this.dgvSearchEngineEntry.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dgvSearchEngineEntry_RowPostPaint);
             // 
             // colMatchIdentifier
             // 
