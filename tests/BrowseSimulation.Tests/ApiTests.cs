@@ -33,7 +33,7 @@ namespace BrowseSimulation.Tests
             server.Stop();
         }
 
-        public static string LocalUrl()
+        internal static string LocalUrl()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();

@@ -20,7 +20,7 @@ namespace BrowseSimulation.Tests
     public class LibraryTests
     {
         /// <summary>Empties the tables the tests fill, children first.</summary>
-        public static void ClearTables()
+        internal static void ClearTables()
         {
             using (var context = new BSContext())
             {
@@ -28,7 +28,7 @@ namespace BrowseSimulation.Tests
             }
         }
 
-        public static SearchEngine Engine(string name)
+        internal static SearchEngine Engine(string name)
         {
             return new SearchEngineService().Insert(new SearchEngine { Name = name, Url = "http://127.0.0.1/?q={keyword}", ItemSeletor = "div", LinkSelector = "a", NextPageSelector = "#next" });
         }
