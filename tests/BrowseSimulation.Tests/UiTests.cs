@@ -34,9 +34,11 @@ namespace BrowseSimulation.Tests
             return host;
         }
 
-        /// <summary>Clicks a button cell the way the grid's CellContentClick handler receives it.</summary>
+        /// <summary>Clicks a button cell the way the grid's CellContentClick handler receives it, after
+        /// making that cell current as a real click does.</summary>
         private static void ClickCell(Control panel, string handler, DataGridView grid, string column, int row)
         {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
             panel.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(panel, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
         }
@@ -119,10 +121,10 @@ namespace BrowseSimulation.Tests
                 Assert.Equal(new[] { "名称、网址和选择器都不能为空。" }, refused.Messages);
 
                 var asked = new Dialogs().Message(DialogResult.Yes)
-                    .Run(() => ClickCell(panel, "dgvSearchEngine_CellContentClick", grid, "colDelete", 0));
+                    .Run(() => ClickCell(panel, "dgvSearchEngine_CellContentClick", grid, "colDelete", 1));
                 Assert.Equal(new[] { "确认要删除该记录吗？" }, asked.Messages);
-                Assert.Equal(new[] { "Google" }, Column(grid, "colMatchIdentifier"));
-                Assert.Equal(new[] { "Google" }, new SearchEngineService().Search(10, 1, null, null).Select(d => d.Name));
+                Assert.Equal(new[] { "Bing2" }, Column(grid, "colMatchIdentifier"));
+                Assert.Equal(new[] { "Bing2" }, new SearchEngineService().Search(10, 1, null, null).Select(d => d.Name));
             }
         }
 
@@ -155,13 +157,14 @@ namespace BrowseSimulation.Tests
                     Dialogs.Click(form, "btnSave");
                 }).Run(() => ClickCell(panel, "dgvSearchEngineEntry_CellContentClick", grid, "colEdit", 1));
                 Assert.Equal(new[] { "k1", "k2b" }, Column(grid, "colKeyword"));
+                var stored = new SearchEngineEntryService().Search(10, 1, null, null).First();
+                Assert.Equal(new object[] { engine.Id, "m2", "k2b", 2, 3 }, new object[] { stored.SearchEngineId, stored.MatchIdentifier, stored.Keyword, stored.Pages, stored.PageTo });
 
                 var asked = new Dialogs().Message(DialogResult.Yes)
-                    .Run(() => ClickCell(panel, "dgvSearchEngineEntry_CellContentClick", grid, "colDelete", 0));
+                    .Run(() => ClickCell(panel, "dgvSearchEngineEntry_CellContentClick", grid, "colDelete", 1));
                 Assert.Single(asked.Messages);
-                Assert.Equal(new[] { "k2b" }, Column(grid, "colKeyword"));
-                var stored = new SearchEngineEntryService().Search(10, 1, null, null).Single();
-                Assert.Equal(new object[] { engine.Id, "m2", "k2b", 2, 3 }, new object[] { stored.SearchEngineId, stored.MatchIdentifier, stored.Keyword, stored.Pages, stored.PageTo });
+                Assert.Equal(new[] { "k1" }, Column(grid, "colKeyword"));
+                Assert.Equal(new[] { "k1" }, new SearchEngineEntryService().Search(10, 1, null, null).Select(d => d.Keyword));
             }
         }
 

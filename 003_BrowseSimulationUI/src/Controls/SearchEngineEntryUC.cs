@@ -58,6 +58,7 @@ namespace BrowseSimulation.UI.Controls
                         // 局部刷新当前dataGridView
                         List<SearchEngineEntry> searchEngineEntries = this.dgvSearchEngineEntry.DataSource as List<SearchEngineEntry>;
                         searchEngineEntries.RemoveAt(e.RowIndex);
+                        ((CurrencyManager)this.dgvSearchEngineEntry.BindingContext[searchEngineEntries]).Refresh();
                         // List<T> raises no change notifications, so the grid is switched to an
                         // empty list and back to make it re-read the edited list.
                         this.dgvSearchEngineEntry.DataSource = new List<SearchEngineEntry>();

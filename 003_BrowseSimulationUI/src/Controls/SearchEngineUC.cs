@@ -89,6 +89,7 @@ namespace BrowseSimulation.UI.Controls
                         service.Delete(item.Id);
                         var datasource = (List<SearchEngine>)this.dgvSearchEngine.DataSource;
                         datasource.RemoveAt(e.RowIndex);
+                        ((CurrencyManager)this.dgvSearchEngine.BindingContext[datasource]).Refresh();
                         this.dgvSearchEngine.DataSource = new List<Keyword>();
                         this.dgvSearchEngine.DataSource = datasource;
                     }
