@@ -105,9 +105,21 @@ namespace BrowseSimulation.Tests
                     Assert.Equal("1820 /g x=2 cookie=visit=1", client.PostBytes(url + "g", Encoding.UTF8.GetBytes("x=2")));
                     Assert.Equal("1820 /h x=3 cookie=visit=1", client.PostStream(url + "h", new MemoryStream(Encoding.UTF8.GetBytes("x=3"))));
                     client.PostAndDownload(url + "i", "x=4", file, Encoding.UTF8, null);
-                    Assert.Equal("1740 /i x=4 cookie=visit=1", File.ReadAllText(file));
+                    Assert.Equal("1820 /i x=4 cookie=visit=1", File.ReadAllText(file));
                     Assert.Equal(url + "j", client.GetRedirectedUrl(url + "redirect"));
                     Assert.Equal(HttpStatusCode.NotFound, client.GetResponseStatus(url + "missing"));
+                    // Each answer must free its connection, or the third call waits for one.
+                    for (int i = 0; i < 3; i++)
+                        Assert.Equal(HttpStatusCode.OK, client.GetResponseStatus(url + "a"));
+                    client.ContentType = "image/png";
+                    for (int i = 0; i < 3; i++)
+                        Assert.Null(client.Download(url + "a"));
+                    Assert.Equal(HttpStatusCode.OK, client.GetResponseStatus(url + "a"));
+                    // A post that gets no answer returns nothing, not the last call's answer.
+                    string nobody = LocalUrl();
+                    Assert.Null(client.PostResponseString(nobody, null));
+                    Assert.Null(client.PostBytes(nobody, null));
+                    Assert.Null(client.PostStream(nobody, null));
                 }
             }
             finally

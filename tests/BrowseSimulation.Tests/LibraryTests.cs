@@ -48,6 +48,16 @@ namespace BrowseSimulation.Tests
                 context.Database.Initialize(true);
                 Assert.Equal(admin.Id, context.User.AsNoTracking().Single().Id);
                 Assert.Equal(1, context.BrowserClient.Count());
+
+                // A changed password is kept, and a keyword left without a client gets the client
+                // that the seed adds anew.
+                context.Database.ExecuteSqlCommand("UPDATE User SET Password = @p0", "changed");
+                context.Database.ExecuteSqlCommand("SET FOREIGN_KEY_CHECKS = 0; DELETE FROM BrowserClient; INSERT INTO Keyword (UserId, BrowserClientId, SearchEngineId) VALUES (@p0, @p0, @p1)", 0, Engine("E").Id);
+                context.Database.Initialize(true);
+                Assert.Equal("changed", context.User.AsNoTracking().Single().Password);
+                var keyword = context.Keyword.AsNoTracking().Single();
+                Assert.Equal(new[] { admin.Id, context.BrowserClient.Single().Id }, new[] { keyword.UserId, keyword.BrowserClientId });
+                context.Database.ExecuteSqlCommand("UPDATE User SET Password = @p0", admin.Password);
             }
         }
 

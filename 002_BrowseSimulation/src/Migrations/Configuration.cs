@@ -1,8 +1,9 @@
 /*
  * Configures Entity Framework migrations for BSContext so schema changes apply automatically, even
- * ones that drop data. Seed uses AddOrUpdate keyed on Username and on IP, so repeated runs update
- * the default admin and client instead of adding copies. It then points any keyword whose UserId
- * or BrowserClientId is 0 at these defaults and saves once.
+ * ones that drop data. Seed adds the default admin only while no user of that name exists, so a
+ * password changed later is kept, and uses AddOrUpdate keyed on IP for the default client. It saves
+ * both so that their Ids are known, then points any keyword whose UserId or BrowserClientId is 0 at
+ * these defaults and saves again.
  */
 namespace BrowseSimulation.Migrations
 {
@@ -28,10 +29,11 @@ namespace BrowseSimulation.Migrations
             // text.
             string password = encryption.Encrypt("admin");
             var defaultUser = new User { Username = "admin", Password = password, CreatedOn = DateTime.Now };
-            context.User.AddOrUpdate(d => d.Username, defaultUser);
+            defaultUser = context.User.FirstOrDefault(d => d.Username == defaultUser.Username) ?? context.User.Add(defaultUser);
 
             var browserClient = new BrowserClient { IP = "192.168.1.101" };
             context.BrowserClient.AddOrUpdate(d => d.IP, browserClient);
+            context.SaveChanges();
 
             foreach (var entity in context.Keyword.Where(d=>d.UserId == 0||d.BrowserClientId==0).ToList())
             {

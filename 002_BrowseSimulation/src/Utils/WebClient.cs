@@ -306,7 +306,8 @@ namespace BrowseSimulation.Utils
             Stream oInStream = this.Download(url);
             try
             {
-                this.Download(oInStream, savePath);
+                if (oInStream != null)
+                    this.Download(oInStream, savePath);
             }
             catch (Exception ex)
             {
@@ -350,7 +351,10 @@ namespace BrowseSimulation.Utils
             if (!String.IsNullOrEmpty(contentType))
             {
                 if (response != null && response.ContentType.IndexOf(contentType) < 0)
+                {
+                    response.Close();
                     return null;
+                }
             }
 
             if (response != null)
@@ -414,7 +418,8 @@ namespace BrowseSimulation.Utils
         {
             var response = GetResponse(url);
             if (response != null)
-                return response.StatusCode;
+                using (response)
+                    return response.StatusCode;
 
             return HttpStatusCode.BadRequest;
         }
@@ -520,6 +525,7 @@ namespace BrowseSimulation.Utils
                     sw.Write(postData);
                 }
             }
+            this.Response = null;
             try
             {
                 this.Response = (HttpWebResponse)request.GetResponse();
@@ -582,6 +588,7 @@ namespace BrowseSimulation.Utils
                     data.Dispose();
                 }
             }
+            this.Response = null;
             try
             {
                 this.Response = (HttpWebResponse)request.GetResponse();
@@ -640,6 +647,7 @@ namespace BrowseSimulation.Utils
                     rs.Write(data, 0, data.Length);
                 }
             }
+            this.Response = null;
             try
             {
                 this.Response = (HttpWebResponse)request.GetResponse();
@@ -724,7 +732,9 @@ namespace BrowseSimulation.Utils
         public void PostAndDownload(string url, string postData, string savePath, Encoding encoding, string Referer)
         {
             HttpWebRequest request = GetRequest(url);
-            using (StreamWriter sw = new StreamWriter(request.GetRequestStream()))
+            request.Method = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1820);
+            request.Referer = Referer;
+            using (StreamWriter sw = new StreamWriter(request.GetRequestStream(), encoding))
             {
                 sw.Write(postData);
             }
