@@ -56,7 +56,6 @@ namespace BrowseSimulation.UI
 
                 if (iRet == User_32.DISP_CHANGE_FAILED)
                 {
-                    System.Windows.Forms.MessageBox.Show("您启动的电脑屏幕不支持此浏览方案，无法模拟该终端。");
                     System.Windows.Forms.MessageBox.Show("您启动的电脑屏幕不支持此浏览方案，无法模拟该终端。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else

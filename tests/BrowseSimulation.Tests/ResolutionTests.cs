@@ -38,10 +38,9 @@ namespace BrowseSimulation.Tests
         public void RefusesASizeTheDeviceLacks()
         {
             string before = Current();
-            var said = new Dialogs().Message(DialogResult.OK).Message(DialogResult.OK)
+            var said = new Dialogs().Message(DialogResult.OK)
                 .Run(() => new Resolution().ChangeResolution(1000, 700));
-            Assert.Equal(2, said.Messages.Count);
-            Assert.Equal("您启动的电脑屏幕不支持此浏览方案，无法模拟该终端。", said.Messages.Distinct().Single());
+            Assert.Equal(new[] { "您启动的电脑屏幕不支持此浏览方案，无法模拟该终端。" }, said.Messages);
             Assert.Equal(before, Current());
         }
     }

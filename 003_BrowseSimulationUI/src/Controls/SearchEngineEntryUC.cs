@@ -46,6 +46,7 @@ namespace BrowseSimulation.UI.Controls
                     // item at the same position once the dialog closes.
                     searchEngineEntryForm.FormClosed += (s, fe) => RefreshGridView(e.RowIndex, searchEngineEntryForm.SearchEngineEntryItem);
                     searchEngineEntryForm.ShowDialog(this);
+                    searchEngineEntryForm.Dispose();
                 }
                 else if (column.Name == "colDelete")
                 {
@@ -115,6 +116,7 @@ namespace BrowseSimulation.UI.Controls
             // Re-binds on every close, whatever the dialog result.
             form.FormClosing += (s, fe) => BindDgvSearchEngineEntry();
             form.ShowDialog();
+            form.Dispose();
         }
     }
 }

@@ -27,7 +27,7 @@ namespace BrowseSimulation.UI.Controls
         #region 事件处理
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            // The FormClosed handler runs after ShowDialog returns. It reads the item the dialog
+            // The FormClosed handler runs before ShowDialog returns. It reads the item the dialog
             // leaves in SearchEngineItem.
             SearchEngineForm form = new SearchEngineForm();
             form.FormClosed += (s, fe) =>
@@ -46,6 +46,7 @@ namespace BrowseSimulation.UI.Controls
                 }
             };
             form.ShowDialog(this);
+            form.Dispose();
         }
         private void BindDGV()
         {
@@ -78,6 +79,7 @@ namespace BrowseSimulation.UI.Controls
                         this.dgvSearchEngine.DataSource = datasource;
                     };
                     form.ShowDialog(this);
+                    form.Dispose();
                 }
                 else if (column.Name == "colDelete")
                 {
