@@ -2,7 +2,6 @@
  * Tests of Resolution on the display-device stand-in libuser32.so.
  */
 using BrowseSimulation.UI;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
