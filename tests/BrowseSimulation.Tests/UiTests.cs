@@ -90,8 +90,8 @@ namespace BrowseSimulation.Tests
             using (Host(panel))
             {
                 var grid = Get<DataGridView>(panel, "dgvSearchEngine");
-                Assert.Equal(new[] { "Google" }, Column(grid, "colMatchIdentifier"));
-                Assert.Equal(new[] { "div" }, Column(grid, "colPages"));
+                Assert.Equal(new[] { "Google" }, Column(grid, "colName"));
+                Assert.Equal(new[] { "div" }, Column(grid, "colItemSelector"));
 
                 new Dialogs().Answer("SearchEngineForm", form =>
                 {
@@ -101,14 +101,14 @@ namespace BrowseSimulation.Tests
                     Dialogs.Fill(form, "txtLinkSelector", "a");
                     Dialogs.Click(form, "btnSave");
                 }).Run(() => Get<Button>(panel, "btnAdd").PerformClick());
-                Assert.Equal(new[] { "Bing", "Google" }, Column(grid, "colMatchIdentifier"));
+                Assert.Equal(new[] { "Bing", "Google" }, Column(grid, "colName"));
 
                 new Dialogs().Answer("SearchEngineForm", form =>
                 {
                     Dialogs.Fill(form, "txtName", "Bing2");
                     Dialogs.Click(form, "btnSave");
                 }).Run(() => ClickCell(panel, "dgvSearchEngine_CellContentClick", grid, "colEdit", 0));
-                Assert.Equal(new[] { "Bing2", "Google" }, Column(grid, "colMatchIdentifier"));
+                Assert.Equal(new[] { "Bing2", "Google" }, Column(grid, "colName"));
 
                 var refused = new Dialogs().Answer("SearchEngineForm", form =>
                 {
@@ -123,7 +123,7 @@ namespace BrowseSimulation.Tests
                 var asked = new Dialogs().Message(DialogResult.Yes)
                     .Run(() => ClickCell(panel, "dgvSearchEngine_CellContentClick", grid, "colDelete", 1));
                 Assert.Equal(new[] { "确认要删除该记录吗？" }, asked.Messages);
-                Assert.Equal(new[] { "Bing2" }, Column(grid, "colMatchIdentifier"));
+                Assert.Equal(new[] { "Bing2" }, Column(grid, "colName"));
                 Assert.Equal(new[] { "Bing2" }, new SearchEngineService().Search(10, 1, null, null).Select(d => d.Name));
             }
         }

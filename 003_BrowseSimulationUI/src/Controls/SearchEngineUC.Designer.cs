@@ -32,10 +32,10 @@ namespace BrowseSimulation.UI.Controls
         {
             this.components = new System.ComponentModel.Container();
             this.dgvSearchEngine = new System.Windows.Forms.DataGridView();
-            this.colMatchIdentifier = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colKeyword = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colPages = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colPageTo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colUrl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colItemSelector = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colLinkSelector = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colEdit = new System.Windows.Forms.DataGridViewButtonColumn();
             this.colDelete = new System.Windows.Forms.DataGridViewButtonColumn();
             this.btnAdd = new BSSkinButton();
@@ -47,10 +47,10 @@ namespace BrowseSimulation.UI.Controls
             this.dgvSearchEngine.AllowUserToAddRows = false;
             this.dgvSearchEngine.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvSearchEngine.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.colMatchIdentifier,
-            this.colKeyword,
-            this.colPages,
-            this.colPageTo,
+            this.colName,
+            this.colUrl,
+            this.colItemSelector,
+            this.colLinkSelector,
             this.colEdit,
             this.colDelete});
             this.dgvSearchEngine.Dock = System.Windows.Forms.DockStyle.Top;
@@ -62,37 +62,37 @@ namespace BrowseSimulation.UI.Controls
             this.dgvSearchEngine.TabIndex = 7;
             this.dgvSearchEngine.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvSearchEngine_CellContentClick);
             // 
-            // colMatchIdentifier
+            // colName
             // 
-            this.colMatchIdentifier.DataPropertyName = "Name";
-            this.colMatchIdentifier.HeaderText = "名称";
-            this.colMatchIdentifier.Name = "colMatchIdentifier";
-            this.colMatchIdentifier.ReadOnly = true;
-            this.colMatchIdentifier.Width = 180;
+            this.colName.DataPropertyName = "Name";
+            this.colName.HeaderText = "名称";
+            this.colName.Name = "colName";
+            this.colName.ReadOnly = true;
+            this.colName.Width = 180;
             // 
-            // colKeyword
+            // colUrl
             // 
-            this.colKeyword.DataPropertyName = "Url";
-            this.colKeyword.HeaderText = "网址";
-            this.colKeyword.Name = "colKeyword";
-            this.colKeyword.ReadOnly = true;
-            this.colKeyword.Width = 175;
+            this.colUrl.DataPropertyName = "Url";
+            this.colUrl.HeaderText = "网址";
+            this.colUrl.Name = "colUrl";
+            this.colUrl.ReadOnly = true;
+            this.colUrl.Width = 175;
             // 
-            // colPages
+            // colItemSelector
             // 
-            this.colPages.DataPropertyName = "ItemSeletor";
-            this.colPages.HeaderText = "结果项选择器";
-            this.colPages.Name = "colPages";
-            this.colPages.ReadOnly = true;
-            this.colPages.Width = 210;
+            this.colItemSelector.DataPropertyName = "ItemSeletor";
+            this.colItemSelector.HeaderText = "结果项选择器";
+            this.colItemSelector.Name = "colItemSelector";
+            this.colItemSelector.ReadOnly = true;
+            this.colItemSelector.Width = 210;
             // 
-            // colPageTo
+            // colLinkSelector
             // 
-            this.colPageTo.DataPropertyName = "LinkSelector";
-            this.colPageTo.HeaderText = "链接选择器";
-            this.colPageTo.Name = "colPageTo";
-            this.colPageTo.ReadOnly = true;
-            this.colPageTo.Width = 252;
+            this.colLinkSelector.DataPropertyName = "LinkSelector";
+            this.colLinkSelector.HeaderText = "链接选择器";
+            this.colLinkSelector.Name = "colLinkSelector";
+            this.colLinkSelector.ReadOnly = true;
+            this.colLinkSelector.Width = 252;
             // 
             // colEdit
             // 
@@ -152,10 +152,10 @@ namespace BrowseSimulation.UI.Controls
 
         #endregion
         private System.Windows.Forms.DataGridView dgvSearchEngine;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colMatchIdentifier;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colKeyword;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colPages;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colPageTo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colUrl;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colItemSelector;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colLinkSelector;
         private System.Windows.Forms.DataGridViewButtonColumn colEdit;
         private System.Windows.Forms.DataGridViewButtonColumn colDelete;
         private BSSkinButton btnAdd;
