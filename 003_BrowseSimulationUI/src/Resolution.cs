@@ -90,7 +90,7 @@ namespace BrowseSimulation.UI
                 int H = 0;
                 for (int i = 0; i < AvailScrRes.Count; i++)
                 {
-                    H = Convert.ToInt32(AvailScrRes[i].dmPelsWidth);
+                    H = AvailScrRes[i].dmPelsWidth;
                     if (H > maxH)
                     {
                         maxH = H;
@@ -111,7 +111,7 @@ namespace BrowseSimulation.UI
                 int V = 0;
                 for (int i = 0; i < AvailScrRes.Count; i++)
                 {
-                    V = Convert.ToInt32(AvailScrRes[i].dmPelsHeight);
+                    V = AvailScrRes[i].dmPelsHeight;
                     if (V > maxV)
                     {
                         maxV = V;

@@ -23,7 +23,7 @@ namespace BrowseSimulation.Entity
         [MethodImpl(MethodImplOptions.NoInlining)]
         static BSContext()
         {
-            Database.SetInitializer<BrowseSimulation.Entity.BSContext>((IDatabaseInitializer<BrowseSimulation.Entity.BSContext>)null);
+            Database.SetInitializer<BSContext>(null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

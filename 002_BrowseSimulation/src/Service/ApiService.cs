@@ -76,7 +76,7 @@ namespace BrowseSimulation.Service
                 {
                     try
                     {
-                        c.GetResponse(("http://www.baidu.com/"));
+                        c.GetResponse("http://www.baidu.com/");
                         ret.Success = false;
                     }
                     catch (WebException)

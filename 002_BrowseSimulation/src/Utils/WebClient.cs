@@ -225,12 +225,6 @@ namespace BrowseSimulation.Utils
             if (url.StartsWith(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1698), StringComparison.OrdinalIgnoreCase))
             {
                 ServicePointManager.ServerCertificateValidationCallback = CheckValidationResult;
-                var req = WebRequest.Create(url) as HttpWebRequest;
-                req.ProtocolVersion = HttpVersion.Version10;
-            }
-            else
-            {
-                var req = WebRequest.Create(url) as HttpWebRequest;
             }
             var httpRequest = (HttpWebRequest)WebRequest.Create(url);
             httpRequest.Proxy = this.WebProxy;
@@ -262,7 +256,7 @@ namespace BrowseSimulation.Utils
             string redirUrl = String.Empty;
             var httpRequest = (HttpWebRequest)WebRequest.Create(rawUrl);
             httpRequest.Proxy = this.WebProxy;
-            httpRequest.UserAgent = ("Mozilla/5.0 (Windows NT 6.3; WOW64; Trident/7.0; .NET4.0E; rv:11.0) like Gecko");
+            httpRequest.UserAgent = "Mozilla/5.0 (Windows NT 6.3; WOW64; Trident/7.0; .NET4.0E; rv:11.0) like Gecko";
             httpRequest.Accept = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1730);
             httpRequest.AllowAutoRedirect = true;
             httpRequest.ProtocolVersion = HttpVersion.Version10;
@@ -432,25 +426,20 @@ namespace BrowseSimulation.Utils
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public HttpWebResponse GetResponse(string url)
         {
-            HttpWebResponse response1 = null;
+            HttpWebResponse response = null;
             try
             {
-                response1 = (HttpWebResponse)GetRequest(url).GetResponse();
+                response = (HttpWebResponse)GetRequest(url).GetResponse();
             }
             catch (WebException ex)
             {
                 this.Error = ex;
-                var webEx = ex;
-                if (webEx != null)
-                {
-                    var webResponse = webEx;
-                    if (webResponse.Response != null)
-                        response1 = (HttpWebResponse)webResponse.Response;
-                }
+                if (ex.Response != null)
+                    response = (HttpWebResponse)ex.Response;
                 if (this.ThrowIfHasException)
                     throw;
             }
-            return response1;
+            return response;
         }
 
 
