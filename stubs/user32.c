@@ -1,7 +1,7 @@
 /*
  * Stand-in for the display functions of Windows' user32.dll, built with gcc to libuser32.so, the
  * file Mono loads for DllImport("user32.dll"). A display device is not rebuilt: this holds a small
- * table of display modes and a current mode, over the DEVMODE layout of DEVMODE1.
+ * table of display modes and a current mode, over the DEVMODE layout.
  */
 typedef struct
 {

@@ -12,7 +12,7 @@ namespace BrowseSimulation.UI
 {
     public class Resolution
     {
-        public List<DEVMODE1> AvailScrRes; //Can hold all different resolutions
+        public List<DEVMODE> AvailScrRes; //Can hold all different resolutions
         public int piAvailableDisplayModes;
 
         public Resolution()
@@ -20,8 +20,8 @@ namespace BrowseSimulation.UI
             // Starting at -1 (ENUM_CURRENT_SETTINGS) makes the active mode the first entry,
             // followed by modes 0, 1, 2 and so on until the call returns zero.
             int i = -1;
-            AvailScrRes = new List<DEVMODE1>();
-            var vDevMode = new DEVMODE1();
+            AvailScrRes = new List<DEVMODE>();
+            var vDevMode = new DEVMODE();
             // The API requires dmSize to be set to the structure size before the first call.
             vDevMode.dmSize = (short)System.Runtime.InteropServices.Marshal.SizeOf(vDevMode);
             vDevMode.dmFields = 13;
@@ -39,7 +39,7 @@ namespace BrowseSimulation.UI
         public void ChangeResolution(int iWidth, int iHeight)
         {
             Screen PrimaryScreen = Screen.PrimaryScreen;
-            var vDevMode = new DEVMODE1();
+            var vDevMode = new DEVMODE();
             vDevMode.dmDeviceName = new String(new char[32]);
             vDevMode.dmFormName = new String(new char[32]);
             vDevMode.dmSize = (short)System.Runtime.InteropServices.Marshal.SizeOf(vDevMode);

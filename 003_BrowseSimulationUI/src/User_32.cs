@@ -15,9 +15,9 @@ namespace BrowseSimulation.UI {
 		public const int DISP_CHANGE_FAILED = -1;
 
 		[DllImport("user32.dll")]
-		public static extern int EnumDisplaySettings(string deviceName, int modeNum, ref DEVMODE1 devMode);
+		public static extern int EnumDisplaySettings(string deviceName, int modeNum, ref DEVMODE devMode);
 
 		[DllImport("user32.dll")]
-		public static extern int ChangeDisplaySettings(ref DEVMODE1 devMode, int flags);
+		public static extern int ChangeDisplaySettings(ref DEVMODE devMode, int flags);
 	}
 }

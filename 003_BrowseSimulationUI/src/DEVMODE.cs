@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 namespace BrowseSimulation.UI
 {
     [StructLayout(LayoutKind.Sequential)]
-    public struct DEVMODE1
+    public struct DEVMODE
     {
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
         public string dmDeviceName;
