@@ -45,16 +45,16 @@ namespace BrowseSimulation.Service
         {
             var searchEngines = new List<SearchEngine>();
 
-            SearchEngine baiduSearchEngine = new SearchEngine();
+            SearchEngine searchEngine = new SearchEngine();
 
-            baiduSearchEngine.InjectJquery = false;
-            baiduSearchEngine.ItemSeletor = "div.result.c-container";
-            baiduSearchEngine.LinkSelector = ".t a, .c-showurl";
-            baiduSearchEngine.NextPageSelector = "#pnnext";
-            baiduSearchEngine.Name = "Google";
-            baiduSearchEngine.Url = "https://www.google.com.hk/search?q={keyword}&start={page}";
-            Insert(baiduSearchEngine);
-            searchEngines.Add(baiduSearchEngine);
+            searchEngine.InjectJquery = false;
+            searchEngine.ItemSeletor = "div.result.c-container";
+            searchEngine.LinkSelector = ".t a, .c-showurl";
+            searchEngine.NextPageSelector = "#pnnext";
+            searchEngine.Name = "Google";
+            searchEngine.Url = "https://www.google.com.hk/search?q={keyword}&start={page}";
+            Insert(searchEngine);
+            searchEngines.Add(searchEngine);
 
             return searchEngines;
         }
